@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Object : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		// Movement halts only while Player.paused is zero-free; at 0 the obstacle moves 5.4 units
+		// per second left.
+		if(Player.paused == 0)
+		{
+			float newX = transform.position.x - 5.4f * Time.deltaTime;
+			Vector3 pos = transform.position;
+			pos.x = newX;
+			transform.position = pos;
+		}
+		// At 5.4 units per second, reaching x -70 removes the object.
+		if(!(transform.position.x >= -70)) Destroy(gameObject);
+	}
+} //class
