@@ -44,6 +44,9 @@ public class Vogel : MonoBehaviour
             {
                 renderer.material = v2;
                 renstate = 0;
+                // Ends the tick here, or the state-0 check below would show v1 at once.
+                animatietimer = 0.1f;
+                return;
             }
             if (renstate == 6)
             {
