@@ -39,8 +39,9 @@ public static class Scenes
 		Box(ball, 1, 1, 1);
 		Draw(ball, player.ren1);
 		ball.AddComponent<AudioSource>();
-		// Its top at -4.68, so that the ball rests at -4.18; it carries the ball for about 8 s.
-		Piece(Add("Dak", 7.5f, -7.8f, 0), dak, 55, 6.24f, 4);
+		// Its top at -4.68, so that the ball rests at -4.18; when the first layout spawns, its end
+		// meets the layout's first roof.
+		Piece(Add("Dak", 3.3f, -7.8f, 0), dak, 72, 6.24f, 4);
 		Box(Add("Plane", 0, 0, -5), 100, 20, 0.1f);
 		player.scoreText = Text("Score", -16.8f, 8.5f, -8, true);
 		GameObject pause = Button("Pause", 15.5f, 8.5f, -8, new Material("pause"), 2);
@@ -61,11 +62,12 @@ public static class Scenes
 		Sound<Muziek>("Music");
 
 		// Prefabs, outside the running scene: roofs with tops at -4.68 like the starting roof's,
-		// fillers below the gaps, and props that reach a ball resting on a roof.
+		// each as wide as its layouts place it, starting where its filler stands in the gap before
+		// it; and props that reach a ball resting on a roof.
 		Levelgenerator generator = new GameObject("Levelgenerator").AddComponent<Levelgenerator>();
-		generator.dak1 = Piece(Engine.Prefab("dak1"), dak, 60, 6.24f, 4);
-		generator.dak2 = Piece(Engine.Prefab("dak2"), dak, 40, 6.24f, 4);
-		generator.dak3 = Piece(Engine.Prefab("dak3"), dak, 26, 6.24f, 4);
+		generator.dak1 = Piece(Engine.Prefab("dak1"), dak, 72, 6.24f, 4);
+		generator.dak2 = Piece(Engine.Prefab("dak2"), dak, 47.4f, 6.24f, 4);
+		generator.dak3 = Piece(Engine.Prefab("dak3"), dak, 26.7f, 6.24f, 4);
 		generator.cube = Piece(Engine.Prefab("cube"), wall, 8, 2, 4);
 		generator.schoorsteen1 = Piece(Engine.Prefab("schoorsteen1"), prop, 1.5f, 7, 2);
 		generator.schoorsteen2 = Piece(Engine.Prefab("schoorsteen2"), prop, 1.5f, 4, 2);
