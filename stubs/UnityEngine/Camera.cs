@@ -18,9 +18,10 @@ namespace UnityEngine
 
 		public static Camera main { get; } = new Camera();
 
+		static float halfWidth { get { return size * Screen.width / Screen.height; } }
+
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			float halfWidth = size * Screen.width / Screen.height;
 			Vector3 origin = new Vector3((position.x / Screen.width * 2 - 1) * halfWidth, (position.y / Screen.height * 2 - 1) * size, z);
 			return new Ray { origin = origin, direction = new Vector3(0, 0, 1) };
 		}
@@ -28,7 +29,6 @@ namespace UnityEngine
 		/// <summary>The pixel of a point in the world, and in z its distance before the camera.</summary>
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
-			float halfWidth = size * Screen.width / Screen.height;
 			return new Vector3((position.x / halfWidth + 1) / 2 * Screen.width, (position.y / size + 1) / 2 * Screen.height, position.z - z);
 		}
 	}

@@ -81,15 +81,15 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame()
 		{
-			List<GameObject> objects = scene.ToList();
-			foreach (MonoBehaviour behaviour in Behaviours(objects).Where(b => !b.started))
+			List<MonoBehaviour> behaviours = Behaviours(scene);
+			foreach (MonoBehaviour behaviour in behaviours.Where(b => !b.started))
 			{
 				behaviour.started = true;
 				Call(behaviour, "Start");
 			}
-			foreach (MonoBehaviour behaviour in Behaviours(objects)) Call(behaviour, "Update");
+			foreach (MonoBehaviour behaviour in behaviours) Call(behaviour, "Update");
 			Physics.Step();
-			foreach (MonoBehaviour behaviour in Behaviours(objects)) Call(behaviour, "OnGUI");
+			foreach (MonoBehaviour behaviour in behaviours) Call(behaviour, "OnGUI");
 			scene.RemoveAll(destroyed.Contains);
 			destroyed.Clear();
 			if (level != null)
