@@ -34,25 +34,12 @@ public class Level1Tests : Play
 	{
 		Do("tap Start", "wait 1");
 		int sounds = Printed("play Sound2");
-		string frames = Frames(48);
+		string frames = Frames(Ball.renderer, 48);
 		Assert.Contains("ren1 ren2 ren3 ren4 ren5 ren6 ren7 ren1", frames);
 		Assert.Equal(frames.Split(' ').Count(frame => frame == "ren1"), Printed("play Sound2") - sounds);
 
 		Do("tap Plane");
-		Assert.StartsWith("spring1 spring6 spring7 spring8 spring2 spring3 spring4 spring5 spring6", Frames(45));
-	}
-
-	/// <summary>The ball's materials over that many frames, each change once.</summary>
-	static string Frames(int count)
-	{
-		string frames = "";
-		for (int i = 0; i < count; i++)
-		{
-			Frame();
-			string material = Ball.renderer.material.name;
-			if (!frames.EndsWith(material)) frames += " " + material;
-		}
-		return frames.Trim();
+		Assert.StartsWith("spring1 spring6 spring7 spring8 spring2 spring3 spring4 spring5 spring6", Frames(Ball.renderer, 45));
 	}
 
 	[Fact]

@@ -33,6 +33,18 @@ public abstract class Play
 		Host.Do("wait 0.0167");
 	}
 
+	/// <summary>The renderer's materials over that many frames, each change once.</summary>
+	protected static string Frames(Renderer renderer, int count)
+	{
+		string frames = "";
+		for (int i = 0; i < count; i++)
+		{
+			Frame();
+			if (!frames.EndsWith(renderer.material.name)) frames += " " + renderer.material.name;
+		}
+		return frames.Trim();
+	}
+
 	protected static GameObject Find(string name)
 	{
 		return Engine.Scene.FirstOrDefault(go => go.name == name);

@@ -91,14 +91,7 @@ public class WorldTests : Play
 	public void TheBirdFliesLeftComesBackAndFlapsItsWings()
 	{
 		Do("tap Start");
-		Renderer bird = Find("Vogel").renderer;
-		string wings = "";
-		for (int i = 0; i < 60; i++)
-		{
-			Frame();
-			if (!wings.EndsWith(bird.material.name)) wings += " " + bird.material.name;
-		}
-		Assert.StartsWith("v1 v2 v3 v4 v5 v4 v3 v2 v1", wings.Trim());
+		Assert.StartsWith("v1 v2 v3 v4 v5 v4 v3 v2 v1", Frames(Find("Vogel").renderer, 60));
 		Assert.Equal(8, At("Vogel").x, 2);
 		Do("wait 2.4");
 		Assert.InRange(At("Vogel").x, 79.2f, 79.8f);
