@@ -9,6 +9,8 @@ using UnityEngine;
 
 public static class Host
 {
+	static bool loaded;
+
 	/// <summary>PlayerPrefs are kept in the file that the first argument names, else in the user's local application data.</summary>
 	public static void Main(string[] args)
 	{
@@ -26,6 +28,7 @@ public static class Host
 		{
 			Console.WriteLine("loaded " + name);
 			Scenes.Build(name);
+			loaded = true;
 		});
 		Engine.Load("Menu");
 		Frames(1);
@@ -73,10 +76,12 @@ public static class Host
 		}
 	}
 
+	/// <summary>Runs that many frames, and the first frame of a scene loaded in the last, as the player sees a scene only after it.</summary>
 	static void Frames(int count)
 	{
-		for (int i = 0; i < count && !Engine.quitting; i++)
+		for (int i = 0; (i < count || loaded) && !Engine.quitting; i++)
 		{
+			loaded = false;
 			Engine.Frame();
 			if (Engine.quitting) Console.WriteLine("quit");
 		}

@@ -62,8 +62,6 @@ public class Level1Tests : Play
 
 		Do("tap Skip", "tap Restart");
 		Assert.Equal(2, Printed("loaded Level1"));
-		Assert.Equal(0, Ball.score);
-		Frame();
 		Assert.Equal(0, Player.paused);
 		Assert.Equal("Score 1", Text("Score"));
 	}

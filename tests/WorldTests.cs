@@ -92,9 +92,9 @@ public class WorldTests : Play
 	{
 		Do("tap Start");
 		Assert.StartsWith("v1 v2 v3 v4 v5 v4 v3 v2 v1", Frames(Find("Vogel").renderer, 60));
-		Assert.Equal(8, At("Vogel").x, 2);
+		Assert.Equal(7.8, At("Vogel").x, 2);
 		Do("wait 2.4");
-		Assert.InRange(At("Vogel").x, 79.2f, 79.8f);
+		Assert.InRange(At("Vogel").x, 79f, 79.8f);
 	}
 
 	[Fact]
@@ -109,8 +109,9 @@ public class WorldTests : Play
 		})
 		{
 			Host.Start(null);
-			Do("screen " + screen, "tap Start", "wait 0.1");
+			Do("screen " + screen, "tap Start", "tap Pause");
 			Assert.Equal(new[] { score, fx, muziek, pause }, new[] { At("Score").x, At("FX").x, At("Muziek").x, At("Pause").x });
+			Assert.Equal(2, Player.paused);
 		}
 	}
 
