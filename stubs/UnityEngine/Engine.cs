@@ -13,6 +13,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> destroyed = new List<GameObject>();
 		internal static string level;
 		static Action<string> buildScene;
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
 		/// <summary>The objects of the running scene.</summary>
 		public static IEnumerable<GameObject> Scene { get { return scene; } }
@@ -111,10 +112,12 @@ namespace UnityEngine
 			return objects.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
 		}
 
-		/// <summary>Calls the method of that name, private ones included, where the behaviour has it.</summary>
+		/// <summary>Calls the method of that name, private ones included, where the behaviour has it; each type's method is looked up once.</summary>
 		static void Call(MonoBehaviour behaviour, string method, params object[] arguments)
 		{
-			MethodInfo info = behaviour.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			(Type, string) key = (behaviour.GetType(), method);
+			if (!methods.TryGetValue(key, out MethodInfo info))
+				methods[key] = info = key.Item1.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (info != null) info.Invoke(behaviour, BindingFlags.DoNotWrapExceptions, null, arguments, null);
 		}
 	}
