@@ -53,8 +53,6 @@ public class Menu : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		// The pressed flags are compared against this local true.
-		bool bu = true;
 		if(Input.GetMouseButtonDown(0)) 
 		{
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
@@ -94,9 +92,9 @@ public class Menu : MonoBehaviour
 			{ 
 				// Release over a button whose press flag is unset does nothing, because a press
 				// must start on that same button.
-				if(hit.transform.name == "Start" && (startPressed == bu)) Application.LoadLevel("Level1");
-				if(hit.transform.name == "Quit" && (quitPressed == bu)) Application.Quit();
-				if(hit.transform.name == "HighScore" && (hsPressed == bu)) 
+				if(hit.transform.name == "Start" && startPressed == true) Application.LoadLevel("Level1");
+				if(hit.transform.name == "Quit" && quitPressed == true) Application.Quit();
+				if(hit.transform.name == "HighScore" && hsPressed == true) 
 				{
 					// Buttons are hidden and also moved to y 30 to 40, where the raycast no longer
 					// hits them at their old spots.
@@ -124,7 +122,7 @@ public class Menu : MonoBehaviour
 					name4.renderer.enabled = true;
 					name5.renderer.enabled = true;
 				}
-				if(hit.transform.name == "Back" && (backPressed == bu)) 
+				if(hit.transform.name == "Back" && backPressed == true) 
 				{
 					// These y values (2, -1, -4) restore the main menu layout and must match the
 					// scene positions.

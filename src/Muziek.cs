@@ -14,14 +14,13 @@ public class Muziek : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool pending = true;
 		// A "muziekaan" value of 0 plays and 1 stops; any other value never clears the flag.
-		if(PlayerPrefs.GetInt("muziekaan") == 0  && once == pending)		
+		if(PlayerPrefs.GetInt("muziekaan") == 0  && once == true)		
 		{ 
 			audio.Play(); 
 			once = false;
 		}
-		if(PlayerPrefs.GetInt("muziekaan") == 1  && once == pending)		
+		if(PlayerPrefs.GetInt("muziekaan") == 1  && once == true)		
 		{
 			audio.Stop(); 
 			once = false;
