@@ -9,13 +9,12 @@ public class Object : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// Movement halts only while Player.paused is zero-free; at 0 the obstacle moves 5.4 units
-		// per second left.
+		// Movement halts while Player.paused is not 0; at 0 the obstacle moves 5.4 units per
+		// second left.
 		if(Player.paused == 0)
 		{
-			float newX = transform.position.x - 5.4f * Time.deltaTime;
 			Vector3 pos = transform.position;
-			pos.x = newX;
+			pos.x -= 5.4f * Time.deltaTime;
 			transform.position = pos;
 		}
 		// At 5.4 units per second, reaching x -70 removes the object.

@@ -21,17 +21,15 @@ public class Vogel : MonoBehaviour
     void Update()
     {
         // Moves 0.2 units per frame rather than per second, so speed depends on frame rate.
-        var x = transform.position.x - 0.2f;
         var position = transform.position;
-        position.x = x;
+        position.x -= 0.2f;
         transform.position = position;
         // Past x = -20, jump to x = 80, keeping y and z.
         if(transform.position.x < -20)
         {
-            var c = 80;
-            var y = transform.position;
-            y.x = c;
-            transform.position = y;
+            position = transform.position;
+            position.x = 80;
+            transform.position = position;
         } 
         animatietimer = animatietimer - Time.deltaTime;
         if(animatietimer < 0)
